@@ -5,7 +5,7 @@ public class KemBoi_control : MonoBehaviour {
 	float d;
 	// Use this for initialization
 	void Start () {
-		// Static, so a new game begins unflagged.
+		// Static: reset so that a new game begins unflagged.
 		checkBanTay=false;
 	}
 	void OnTriggerStay2D(Collider2D other)
