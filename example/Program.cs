@@ -105,12 +105,12 @@ public partial class Program {
 		BinhXit spray = bottle.GetComponent<BinhXit> ();
 		(spray.spa, spray.muiTen, spray.tool5) = (Make ("SpaParrent/Spa"), Make ("Menu/MuiTen/5"), Make ("Menu/Tool/5"));
 		Make ("Hand", typeof (CircleCollider2D), typeof (AudioSource), typeof (BanTay));
-		Make ("Character/Cream", typeof (BoxCollider2D), typeof (SpriteRenderer), typeof (KemBoi_control));
+		GameObject cream = Make ("Character/Cream", typeof (BoxCollider2D), typeof (SpriteRenderer), typeof (KemBoi_control));
 		Btn_Show show = Make ("Show", typeof (CircleCollider2D), typeof (SpriteRenderer), typeof (Btn_Show)).GetComponent<Btn_Show> ();
 		(show.charac1, show.menu, show.bg, show.show) = (Make ("Body", typeof (Default_Body)), Make ("Menu"), Make ("Background"), Make ("Panel"));
 		Make ("Panel/Replay", typeof (Btn_Replay));
 		show.show.SetActive (false);
-		foreach (GameObject obj in new[] { show.charac1, bottle, Make ("Character/Cream") })
+		foreach (GameObject obj in new[] { show.charac1, bottle, cream })
 			obj.SendMessage ("Start");
 	}
 }
