@@ -1,4 +1,4 @@
-// The start: plays the engine's part once through the game, printing what the objects hold after each step.
+// The start: plays the engine's part once through the game, printing the state after each step.
 using System;
 using UnityEngine;
 
@@ -83,7 +83,7 @@ public partial class Program {
 
 	public static void Scene1 () {
 		for (int i = 1; i <= 3; i++)
-			Make ("g" + i, typeof (AudioSource), typeof (Choose_Body));
+			Make ("g" + i, typeof (AudioSource), typeof (Choose_Body)).GetComponent<AudioSource> ().clip = new AudioClip { length = 0.3f };
 	}
 
 	public static void Scene2 () {

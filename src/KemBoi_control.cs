@@ -3,7 +3,6 @@ using UnityEngine;
 public class KemBoi_control : MonoBehaviour {
 	public static bool checkBanTay;
 	float d;
-	// Use this for initialization
 	void Start () {
 		// Static: reset so that a new game begins unflagged.
 		checkBanTay=false;

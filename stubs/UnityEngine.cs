@@ -1,5 +1,4 @@
-// Plain stand-in for the Unity engine: only what the game's scripts call and what the example needs to play
-// the engine's part. No rendering, physics, input or scene files.
+// Plain stand-in for the Unity engine: only what the game's scripts and the example call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -47,14 +46,15 @@ namespace UnityEngine {
 		}
 		public T AddComponent<T> () where T : Component => (T) AddComponent (typeof (T));
 		public T GetComponent<T> () where T : Component => components.OfType<T> ().FirstOrDefault ();
-		// Calls the method of that name, public or not, on each script, with the value where it takes one.
+		// Calls the named method, public or not, of each script (with the value if it takes one), running a routine it returns.
 		public void SendMessage (string methodName, object value = null) {
 			foreach (MonoBehaviour script in components.OfType<MonoBehaviour> ()) {
 				MethodInfo method = script.GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				method?.Invoke (script, BindingFlags.DoNotWrapExceptions, null, method.GetParameters ().Length == 1 ? new[] { value } : null, null);
+				if (method?.Invoke (script, BindingFlags.DoNotWrapExceptions, null, method.GetParameters ().Length == 1 ? new[] { value } : null, null) is IEnumerator routine)
+					script.StartCoroutine (routine);
 			}
 		}
-		// Walks the '/'-separated names from the scene's roots through active objects only.
+		// Walks the '/'-separated names from the roots, through active objects only.
 		public static GameObject Find (string path) => Find (scene, path.Split ('/'), 0);
 		static GameObject Find (List<Transform> list, string[] names, int i) {
 			foreach (Transform t in list) {
@@ -116,7 +116,10 @@ namespace UnityEngine {
 		public Color color = new Color (1, 1, 1, 1);
 	}
 
+	public class AudioClip { public float length; }
+
 	public class AudioSource : Behaviour {
+		public AudioClip clip;
 		public bool isPlaying { get; private set; }
 		public void Play () => isPlaying = true;
 		public void Pause () => isPlaying = false;
@@ -148,7 +151,7 @@ namespace UnityEngine {
 
 	public static class Application {
 		public static string loadedLevelName, openedURL;
-		// Empties the scene: scenes are not written, the example builds the next one.
+		// Empties the scene; the example builds the next one.
 		public static void LoadLevel (string name) {
 			GameObject.scene.Clear ();
 			loadedLevelName = name;

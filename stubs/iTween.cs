@@ -3,7 +3,7 @@ using System.Threading.Tasks;
 using UnityEngine;
 
 public class iTween {
-	// Sets the alpha of the target's sprite colour (the game passes time 0).
+	// Sets the alpha of the target's sprite colour.
 	public static void FadeTo (GameObject target, float alpha, float time) {
 		target.GetComponent<SpriteRenderer> ().color.a = alpha;
 	}

@@ -1,4 +1,4 @@
-// The jobs on the example's scenes; one class, as the tests share static state and must not run in parallel.
+// The jobs on the example's scenes, in one class as they share static state.
 using System;
 using UnityEngine;
 using Xunit;
@@ -37,7 +37,10 @@ public class GameTests {
 	[Fact]
 	public void PickABody () {
 		Scene1 ();
+		DateTime click = DateTime.Now;
 		GameObject g2 = Click ("g2");
+		// 0.3 s: the example's click sound.
+		Assert.True ((DateTime.Now - click).TotalSeconds >= 0.3);
 		Assert.Equal (("g2", "Scene2", true), (Choose_Body.Name_Body, Application.loadedLevelName, g2.GetComponent<AudioSource> ().isPlaying));
 	}
 
