@@ -86,10 +86,10 @@ public class BinhXit : MonoBehaviour {
 			GetComponent<BoxCollider2D>().enabled=false;
 			transform.position=pos;
 			GetComponent<SpriteRenderer>().enabled=true;
-			StartCoroutine(Example());		
+			StartCoroutine(CloseSpa());		
 		}
 	}
-	IEnumerator Example() {
+	IEnumerator CloseSpa() {
 		// One second later the spa panel closes and tool 5 unlocks.
 		yield return new WaitForSeconds (1);
 		spa.SetActive (false);		
