@@ -10,9 +10,9 @@ public class more : MonoBehaviour {
 	}
 	
 	void OnMouseDown() {
-		StartCoroutine (WaitAndShoot ());
+		StartCoroutine (WaitAndOpen ());
 	}
-	IEnumerator WaitAndShoot () {
+	IEnumerator WaitAndOpen () {
 		iTween.ScaleFrom (gameObject, new Vector3(0.5f,0.5f,0), 0.2f);
 		// Outlasts the 0.2 s press tween.
 		yield return new WaitForSeconds (0.5f);
